@@ -63,13 +63,13 @@ html +
 "</BODY>\r\n" +
 "</HTML>";
 
-            Encoding Enc = Encoding.GetEncoding(0);
-            // Round-trips the text through ASCII, so any non-ASCII character becomes "?". The
-            // character index then equals the byte offset that the header needs.
-            String sHTMLEnc = Enc.GetString(Encoding.ASCII.GetBytes(strHTML));
+            Encoding Enc = Encoding.GetEncoding(28591);
+            // Views the UTF-8 bytes of the text one character a byte (Latin-1), so the character
+            // index equals the byte offset that the header needs. The text is decoded back below.
+            String sHTMLEnc = Enc.GetString(Encoding.UTF8.GetBytes(strHTML));
            StringBuilder sb = new StringBuilder();
            sb.Append(sHTMLEnc);
-           // The CF_HTML header offsets are byte counts from the start of the whole string. Each
+           // The CF_HTML header offsets are UTF-8 byte counts from the start of the whole text. Each
            // placeholder is eight characters and "D8" also gives eight digits, so replacing them
            // leaves every later offset unchanged. Example: if "<HTML>" starts at 180, StartHTML
            // becomes "00000186".
@@ -80,7 +80,7 @@ html +
             sb.Replace("<<<<<<<3", (sHTMLEnc.IndexOf("<!--StartFragment -->") + "<!--StartFragment -->".Length).ToString("D8"));
             sb.Replace("<<<<<<<4", (sHTMLEnc.IndexOf("<!--EndFragment -->")).ToString("D8"));
             
-             Clipboard.SetText(sb.ToString(), TextDataFormat.Html);
+             Clipboard.SetText(Encoding.UTF8.GetString(Enc.GetBytes(sb.ToString())), TextDataFormat.Html);
         }
         private string UploadImage(Image img)
         {
@@ -225,7 +225,7 @@ html +
             wordPatterns.Add(@"<(meta|link|/?o:|/?style|/?div|/?st\d|/?head|/?html|body|/?body|/?span|!\[)[^>]*?>"); //remove wordy tags
             // Removes paragraphs whose only content is a non-breaking space, along with their
             // wrapping tags.
-            wordPatterns.Add(@"(<[^>]+>)+&nbsp;(</\w+>)+"); //remove patterns of &nbsp; in paragraph tags
+            wordPatterns.Add(@"(<(?!(img|br)\b)\w+[^>]*>)+&nbsp;(</\w+>)+"); //remove patterns of &nbsp; in paragraph tags
             wordPatterns.Add(@"\s+v:\w+=""[^""]+"""); //remove all instances of v:whatever info
             // Matches only "\n\r" pairs, not "\r\n".
             wordPatterns.Add(@"(\n\r){2,}"); //remove multiple newlines
@@ -271,9 +271,13 @@ html +
                         return;
                     }
                     // Finds the body with lower-cased copies, so tag case does not matter. Without
-                    // both "<body" and "/body>" the indexes are -1 and Substring throws.
+                    // "<body" the markup is taken from its first tag, and without "/body>" to the end.
                     int bodyStart = cont.ToLower().IndexOf("<body");
                     int bodyEnd = cont.ToLower().IndexOf("/body>");
+                    if (bodyStart < 0)
+                        bodyStart = Math.Max(0, cont.IndexOf('<'));
+                    if (bodyEnd < bodyStart)
+                        bodyEnd = cont.Length - 6;
 
                     //extract body to get the entire HTML pess
                     cont = cont.Substring(bodyStart, (bodyEnd - bodyStart) + 6);
@@ -299,8 +303,8 @@ html +
                                 // parse, is not a local file or fails to upload, it keeps its
                                 // original value.
                                 Uri U = new Uri(L.Value);
-                                Image img = Image.FromFile(U.LocalPath);
-                                L.Value = UploadImage(img);
+                                using (Image img = Image.FromFile(U.LocalPath))
+                                    L.Value = UploadImage(img);
                             }
                             catch (Exception e2)
                             {

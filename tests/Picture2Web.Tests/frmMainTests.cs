@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -20,15 +21,16 @@ namespace Picture2Web.Tests
                 "<!--StartFragment-->" + paragraphs + "<!--EndFragment-->\r\n</body>\r\n</html>", TextDataFormat.Html);
         }
 
-        /// <summary>The prepared fragment, checked against the CF_HTML offsets, without the advert line that is added at random.</summary>
+        /// <summary>The prepared fragment, checked against the CF_HTML offsets (UTF-8 bytes), without the advert line that is added at random.</summary>
         internal static string PreparedFragment()
         {
             string cf = (string)Clipboard.GetData(DataFormats.Html);
+            byte[] bytes = Encoding.UTF8.GetBytes(cf);
             int start = int.Parse(Regex.Match(cf, @"StartFragment:(\d{8})").Groups[1].Value);
             int end = int.Parse(Regex.Match(cf, @"EndFragment:(\d{8})").Groups[1].Value);
-            Assert.Equal(StartMarker, cf.Substring(start - StartMarker.Length, StartMarker.Length));
-            Assert.StartsWith(EndMarker, cf.Substring(end));
-            string fragment = cf.Substring(start, end - start);
+            Assert.Equal(StartMarker, Encoding.UTF8.GetString(bytes, start - StartMarker.Length, StartMarker.Length));
+            Assert.StartsWith(EndMarker, Encoding.UTF8.GetString(bytes, end, bytes.Length - end));
+            string fragment = Encoding.UTF8.GetString(bytes, start, end - start);
             Assert.StartsWith("<!--W2W-->", fragment);
             int advert = fragment.IndexOf("<br/><span style=\"font-size:x-small\">");
             return fragment.Substring(0, advert < 0 ? fragment.Length : advert);
@@ -73,6 +75,14 @@ namespace Picture2Web.Tests
                 string prepared = (string)Clipboard.GetData(DataFormats.Html);
                 Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
                 Assert.Equal(prepared, Clipboard.GetData(DataFormats.Html));
+
+                CopyWordHtml("<p class=MsoNormal>Caf\u00e9 \u2013 \u201cquoted\u201d</p>");
+                Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
+                Assert.Contains("<p>Caf\u00e9 \u2013 \u201cquoted\u201d</p>", PreparedFragment());
+
+                Clipboard.SetText("Version:0.9\r\n<html><!--StartFragment--><p>No body</p><!--EndFragment--></html>", TextDataFormat.Html);
+                Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
+                Assert.Equal("<!--W2W-->\r\n<p>No body</p>", PreparedFragment().TrimEnd());
             }
         }
 
