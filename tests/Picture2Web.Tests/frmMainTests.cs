@@ -62,8 +62,9 @@ namespace Picture2Web.Tests
         {
             using (frmMain form = new frmMain())
             {
+                ToolStripMenuItem forceCopy = Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem");
                 CopyWordHtml("<p class=MsoNormal style='margin-bottom:0cm'>Hello <span style='color:red'>blog</span><!--[if gte mso 9]>x<![endif]--></p>");
-                Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
+                forceCopy.PerformClick();
 
                 string fragment = PreparedFragment().Substring("<!--W2W-->".Length);
                 Assert.Contains("<p>Hello blog</p>", fragment);
@@ -73,15 +74,15 @@ namespace Picture2Web.Tests
                 Assert.DoesNotContain("<!--", fragment);
 
                 string prepared = (string)Clipboard.GetData(DataFormats.Html);
-                Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
+                forceCopy.PerformClick();
                 Assert.Equal(prepared, Clipboard.GetData(DataFormats.Html));
 
                 CopyWordHtml("<p class=MsoNormal>Caf\u00e9 \u2013 \u201cquoted\u201d</p>");
-                Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
+                forceCopy.PerformClick();
                 Assert.Contains("<p>Caf\u00e9 \u2013 \u201cquoted\u201d</p>", PreparedFragment());
 
                 Clipboard.SetText("Version:0.9\r\n<html><!--StartFragment--><p>No body</p><!--EndFragment--></html>", TextDataFormat.Html);
-                Reach.Field<ToolStripMenuItem>(form, "forceCopyToolStripMenuItem").PerformClick();
+                forceCopy.PerformClick();
                 Assert.Equal("<!--W2W-->\r\n<p>No body</p>", PreparedFragment().TrimEnd());
             }
         }
