@@ -48,8 +48,8 @@ namespace Picture2Web
         private void SendHTMLToClipboard(string html)
         {
             Random r = new Random();
-            int ciRandomTwoDigitNumber = r.Next(1,10);
-            if (ciRandomTwoDigitNumber < 4)
+            int randomDigit = r.Next(1,10);
+            if (randomDigit < 4)
             {
                 html += "<br/><span style=\"font-size:x-small\"><a href=\"http://www.wordpaste.example/2011/03/paste-from-word-to-wordpress-including-images/\">Pasted from Word to WordPress</a> LITE Edition</span>"; 
             }
@@ -287,24 +287,24 @@ html +
                     // markup exactly as copied.
                     doc.LoadHtml(CleanWordHtml(cont));
 
-                    HtmlNodeCollection inodes = doc.DocumentNode.SelectNodes("//img[@src]"); //find all images
+                    HtmlNodeCollection imageNodes = doc.DocumentNode.SelectNodes("//img[@src]"); //find all images
 
-                    if (inodes != null) //if there are images to convert
+                    if (imageNodes != null) //if there are images to convert
                     {
                         //process the images first
-                        foreach (HtmlNode node in inodes)
+                        foreach (HtmlNode node in imageNodes)
                         {
                             //find the image
-                            HtmlAttribute L = node.Attributes["src"];
+                            HtmlAttribute src = node.Attributes["src"];
 
                             try
                             {
                                 // Image sources are read as local file URIs. If a source does not
                                 // parse, is not a local file or fails to upload, it keeps its
                                 // original value.
-                                Uri U = new Uri(L.Value);
-                                using (Image img = Image.FromFile(U.LocalPath))
-                                    L.Value = UploadImage(img);
+                                Uri srcUri = new Uri(src.Value);
+                                using (Image img = Image.FromFile(srcUri.LocalPath))
+                                    src.Value = UploadImage(img);
                             }
                             catch (Exception e2)
                             {
