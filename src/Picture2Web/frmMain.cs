@@ -115,7 +115,7 @@ html +
 
             // The server reply is taken as a file name under the uploads folder, with newlines
             // removed.
-            return Settings.Default.WordPressURL1 + "wp-content/uploads/artifacts/" + System.Text.Encoding.ASCII.GetString(response).Replace("\n", "");
+            return Settings.Default.WordPressURL1 + "wp-content/uploads/artifacts/" + Encoding.ASCII.GetString(response).Replace("\n", "");
         }
 
         private void tmrClipboard_Tick(object sender, System.EventArgs e)
@@ -306,7 +306,7 @@ html +
                                 using (Image img = Image.FromFile(srcUri.LocalPath))
                                     src.Value = UploadImage(img);
                             }
-                            catch (Exception e2)
+                            catch (Exception)
                             {
 
                             }
@@ -335,7 +335,7 @@ html +
                             //send this to wordpress
                             SendHTMLToClipboard("<img src=\"" + myurl + "\"/>");
                         }
-                        catch (Exception myE)
+                        catch (Exception)
                         {
                             // After an image upload fails, clipboard watching stops and the icon
                             // switches to its disabled look until the user double-clicks it.
@@ -343,14 +343,8 @@ html +
                             notifyIcon1.BalloonTipText = "Please check your internet connection.  Re-enable by double clicking this icon.";
                             notifyIcon1.BalloonTipTitle = "Word2WordPress Could not process the copied image";
                             notifyIcon1.ShowBalloonTip(5000);
-                            Icon i;
-
-
-                            i = Properties.Resources.paint_bw;
                             notifyIcon1.Text = "Word to WordPress Double Click to Enable";
-
-
-                            notifyIcon1.Icon = i;
+                            notifyIcon1.Icon = Properties.Resources.paint_bw;
                             tmrClipboard.Enabled = false;
                         }
 
