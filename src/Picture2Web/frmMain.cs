@@ -63,7 +63,7 @@ html +
 "</BODY>\r\n" +
 "</HTML>";
 
-            Encoding Enc = Encoding.GetEncoding(28591);
+            Encoding Enc = Encoding.GetEncoding("iso-8859-1");
             // Views the UTF-8 bytes of the text one character a byte (Latin-1), so the character
             // index equals the byte offset that the header needs. The text is decoded back below.
             String sHTMLEnc = Enc.GetString(Encoding.UTF8.GetBytes(strHTML));
