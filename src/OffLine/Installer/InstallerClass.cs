@@ -17,15 +17,15 @@ namespace OffLine.Installer
         /// </summary>
         public InstallerClass()
         {
-            this.Committed += MyInstaller_Committed;
-            this.Committing += MyInstaller_Committing;
+            this.Committed += InstallerClass_Committed;
+            this.Committing += InstallerClass_Committing;
         }
 
-        void MyInstaller_Committing(object sender, InstallEventArgs e)
+        void InstallerClass_Committing(object sender, InstallEventArgs e)
         {
         }
 
-        void MyInstaller_Committed(object sender, InstallEventArgs e)
+        void InstallerClass_Committed(object sender, InstallEventArgs e)
         {
             
         }
